@@ -1,0 +1,47 @@
+namespace BlueRadar.UI
+{
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Windows.Input;
+    using BlueRadar.UI.Properties;
+    using BlueRadar.API;
+
+    /// <summary>
+    /// Interaction logic for Settings.xaml
+    /// </summary>
+    public partial class Settings : Window
+    {
+        public Settings()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Reset restores the stored settings to their defaults, not just this window's unsaved
+        /// edits, so closing always discards any earlier saved preferences too.
+        /// </summary>
+        private void btn_close_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            // Reset settings
+            BlueRadar.UI.Properties.Settings.Default.Reset();
+
+            Close();
+        }
+
+        private void btn_save_MouseDown_1(object sender, MouseButtonEventArgs e)
+        {
+            // save settings
+            BlueRadar.UI.Properties.Settings.Default.Save();
+
+            Close();
+
+        }
+
+        private void button1_Click(object sender, RoutedEventArgs e)
+        {
+            BluetoothDeviceDialog bdd = new BluetoothDeviceDialog();
+            // Show is modeless, so this window stays usable while the device picker is open.
+            bdd.Show();
+        }
+    }
+}
