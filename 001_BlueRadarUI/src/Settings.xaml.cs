@@ -14,6 +14,8 @@ namespace BlueRadar.UI
         public Settings()
         {
             InitializeComponent();
+            // The controls edit the stored scan settings in place.
+            DataContext = BlueRadar.UI.Properties.Settings.Default;
         }
 
         /// <summary>

@@ -5,6 +5,8 @@
  * calls Common.SearchDevices off the UI thread. When it finishes, each device gets a random spot
  * and a DeviceControl on RadarGrid. ScanningDone then enables the button again and stops the
  * sweep. Clicking a marker shows its device in the details list.
+ * Send pushes a chosen file to that device.
+ * The settings button opens the Settings window, whose saved values the next scan uses.
  */
 #pragma warning disable 1591
 
@@ -132,7 +134,9 @@ namespace BlueRadar.UI
 
         private void bg_search_DoWork(object sender, DoWorkEventArgs e)
         {
-            var devices = Common.SearchDevices();
+            var settings = Properties.Settings.Default;
+            var devices = Common.SearchDevices(settings.MaxDevices, settings.Authenticated, settings.Remembered,
+                settings.Unknown, settings.Discoverable);
 
             e.Result = devices;
         }
@@ -183,6 +187,22 @@ namespace BlueRadar.UI
         private void close_btn_MouseDown(object sender, MouseButtonEventArgs e)
         {
             Close();
+        }
+
+        private void settings_btn_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            new Settings { Owner = this }.ShowDialog();
+        }
+
+        private void btn_send_Click(object sender, RoutedEventArgs e)
+        {
+            var device = (Device)DeviceDetailsList.Items[0];
+            var dialog = new Microsoft.Win32.OpenFileDialog();
+            if (dialog.ShowDialog(this) != true)
+                return;
+
+            new BlueSender(device, dialog.FileName).SendFile();
+            MessageBox.Show(this, device.LastSendStatus, device.Name);
         }
 
         private void search_btn_MouseDown(object sender, MouseButtonEventArgs e)

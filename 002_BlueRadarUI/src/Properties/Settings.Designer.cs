@@ -12,5 +12,65 @@ namespace BlueRadar.UI.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("255")]
+        public int MaxDevices {
+            get {
+                return ((int)(this["MaxDevices"]));
+            }
+            set {
+                this["MaxDevices"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        public bool Authenticated {
+            get {
+                return ((bool)(this["Authenticated"]));
+            }
+            set {
+                this["Authenticated"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        public bool Remembered {
+            get {
+                return ((bool)(this["Remembered"]));
+            }
+            set {
+                this["Remembered"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        public bool Unknown {
+            get {
+                return ((bool)(this["Unknown"]));
+            }
+            set {
+                this["Unknown"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool Discoverable {
+            get {
+                return ((bool)(this["Discoverable"]));
+            }
+            set {
+                this["Discoverable"] = value;
+            }
+        }
     }
 }
