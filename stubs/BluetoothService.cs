@@ -1,4 +1,5 @@
-// Stand-in for 32feet.NET's BluetoothService: names a few Bluetooth service classes by their Guid.
+// Stand-in for 32feet.NET's BluetoothService: names a few Bluetooth service classes by their Guid,
+// and gives null for any other, such as a vendor-specific service.
 using System;
 using System.Collections.Generic;
 
@@ -22,7 +23,7 @@ namespace InTheHand.Net.Bluetooth
 
         public static string GetName(Guid uuid)
         {
-            return Names.TryGetValue(uuid, out string name) ? name : uuid.ToString();
+            return Names.GetValueOrDefault(uuid);
         }
 
         // A short id such as 1105 stands for its Guid on the Bluetooth base UUID; longer text is a whole Guid.

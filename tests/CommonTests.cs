@@ -22,6 +22,9 @@ namespace BlueRadar.API.Tests
             Assert.Equal("N/A", phone.LastSendStatus);
             Assert.False(devices[1].Authenticated);
             Assert.False(devices[1].ObexEnabled);
+            // A vendor-specific service has no name, and the search still gives the device.
+            Assert.Equal(new[] { "SerialPort", null }, devices[2].Services);
+            Assert.False(devices[2].ObexEnabled);
         }
 
         [Fact]

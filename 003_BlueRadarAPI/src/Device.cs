@@ -43,7 +43,7 @@ namespace BlueRadar.API
             this.MajorDevice = (info.ClassOfDevice.MajorDevice).ToString();
             this.Services = services;
            // check if Obex Enabled
-            if (services.Find(x => x.ToString().Contains("Obex")) != null)
+            if (services.Find(x => x != null && x.Contains("Obex")) != null)
             {
                 this.ObexEnabled = true;
             }
