@@ -19,13 +19,12 @@ namespace BlueRadar.UI
         }
 
         /// <summary>
-        /// Reset restores the stored settings to their defaults, not just this window's unsaved
-        /// edits, so closing always discards any earlier saved preferences too.
+        /// Reload drops this window's unsaved edits and keeps the settings saved before.
         /// </summary>
         private void btn_close_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            // Reset settings
-            BlueRadar.UI.Properties.Settings.Default.Reset();
+            // Discard unsaved settings
+            BlueRadar.UI.Properties.Settings.Default.Reload();
 
             Close();
         }
