@@ -65,6 +65,13 @@ namespace BlueRadar.UI
         /// </summary>
         private void bg_search_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // A search that threw has no result: end the scan and show why.
+            if (e.Error != null)
+            {
+                ScanningDone();
+                MessageBox.Show(this, e.Error.Message);
+                return;
+            }
             var devices = e.Result as System.Collections.ObjectModel.ObservableCollection<Device>;
 
             foreach (Device device in devices)
@@ -106,7 +113,7 @@ namespace BlueRadar.UI
         private void d_MouseDown(object sender, MouseButtonEventArgs e)
         {
             GridDetails.Visibility = Visibility.Visible;
-            var item = e.Source as DeviceControl;
+            var item = sender as DeviceControl;
             if (item != null)
             {
                 // Clearing first keeps the list to the one clicked device.
