@@ -8,8 +8,13 @@ using InTheHand.Net.Bluetooth;
 
 namespace InTheHand.Net.Sockets
 {
-    public class BluetoothClient
+    public class BluetoothClient : IDisposable
     {
+        // No socket stands behind this client, so there is nothing to release.
+        public void Dispose()
+        {
+        }
+
         // Takes the authenticated, the remembered and the unknown (not remembered) devices as asked,
         // only the discoverable ones when discoverableOnly, and at most maxDevices of them.
         public BluetoothDeviceInfo[] DiscoverDevices(int maxDevices, bool authenticated, bool remembered, bool unknown, bool discoverableOnly)

@@ -14,8 +14,8 @@ namespace BlueRadar.API
             ObservableCollection<Device> Result = new ObservableCollection<Device>();
             BluetoothDeviceInfo[] discoveredDevices;
 
-            // The client is not disposed after discovery.
-            var client = new BluetoothClient();
+            // The client is disposed when the search returns.
+            using var client = new BluetoothClient();
 
             // Blocks until the inquiry completes; maxdevices caps the number of results returned.
             discoveredDevices = client.DiscoverDevices(maxdevices, auth, remembered, unknown, discover);
