@@ -38,10 +38,11 @@ namespace BlueRadar.API
         }
         /// <summary>
         /// Only the exact strings "Discoverable" and "PowerOff" are matched; any other text,
-        /// including null, sets the radio to Connectable.
+        /// including null, sets the radio to Connectable. Without a radio nothing changes.
         /// </summary>
         public void ChangeDeviceMode(string mode)
         {
+            if (br == null) return;
            switch (mode) 
             {
                 case "Discoverable" :
@@ -74,10 +75,11 @@ namespace BlueRadar.API
         }
 
         /// <summary>
-        /// Needs a primary radio; br is null when none was found in the constructor.
+        /// Does nothing when the constructor found no primary radio.
         /// </summary>
         public void MakeDiscoverable()
         {
+            if (br == null) return;
             if (br.Mode != RadioMode.Discoverable)
             {
                 br.Mode = InTheHand.Net.Bluetooth.RadioMode.Discoverable;
