@@ -22,9 +22,9 @@ namespace BlueRadar.API
 
 
             BluetoothAddress address = TargetDevice.DeviceAddress;
-            // The address string becomes the host part and the file name the path, so the name
-            // should be safe to use in a URI.
-            Uri uriBase = new Uri("obex-push://" + address.ToString() + "/" + Filename);
+            // The address string becomes the host part and the escaped file name the path, so a
+            // '#' or '?' in the name stays part of it.
+            Uri uriBase = new Uri("obex-push://" + address.ToString() + "/" + Uri.EscapeDataString(Filename));
             InTheHand.Net.ObexWebRequest request = new InTheHand.Net.ObexWebRequest(uriBase);
             // The file is read before the try block, so an I/O error here propagates and
             // LastSendStatus keeps its previous value.
