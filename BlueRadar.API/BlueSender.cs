@@ -10,10 +10,10 @@ namespace BlueRadar.API
     {
         private Device TargetDevice;
         private String FilePath;
-        public BlueSender(Device device, String File)
+        public BlueSender(Device device, String filePath)
         {
             TargetDevice = device;
-            FilePath = File;
+            FilePath = filePath;
         }
 
         public void SendFile()
@@ -25,7 +25,7 @@ namespace BlueRadar.API
             // The address string becomes the host part and the escaped file name the path, so a
             // '#' or '?' in the name stays part of it.
             Uri uriBase = new Uri("obex-push://" + address.ToString() + "/" + Uri.EscapeDataString(Filename));
-            InTheHand.Net.ObexWebRequest request = new InTheHand.Net.ObexWebRequest(uriBase);
+            ObexWebRequest request = new ObexWebRequest(uriBase);
             // The file is read before the try block, so an I/O error here propagates and
             // LastSendStatus keeps its previous value.
             request.ReadFile(FilePath);
@@ -33,7 +33,7 @@ namespace BlueRadar.API
             String Status = String.Empty;
             try
             {
-                InTheHand.Net.ObexWebResponse response = (InTheHand.Net.ObexWebResponse)request.GetResponse();
+                ObexWebResponse response = (ObexWebResponse)request.GetResponse();
                 Status = response.StatusCode.ToString();
                 response.Close();
             }

@@ -20,7 +20,7 @@ namespace BlueRadar.API
         BluetoothRadio br;
         public BlueSupport()
         {
-            br = InTheHand.Net.Bluetooth.BluetoothRadio.PrimaryRadio;
+            br = BluetoothRadio.PrimaryRadio;
             if (br != null)
             {
                 // These values are captured once here and are not refreshed when the radio mode is
@@ -46,13 +46,13 @@ namespace BlueRadar.API
            switch (mode) 
             {
                 case "Discoverable" :
-                    br.Mode = InTheHand.Net.Bluetooth.RadioMode.Discoverable;
+                    br.Mode = RadioMode.Discoverable;
                         break;
                 case "PowerOff" :
-                    br.Mode = InTheHand.Net.Bluetooth.RadioMode.PowerOff;
+                    br.Mode = RadioMode.PowerOff;
                         break;
                 default :
-                    br.Mode = InTheHand.Net.Bluetooth.RadioMode.Connectable;
+                    br.Mode = RadioMode.Connectable;
                         break;
             }
        
@@ -82,7 +82,7 @@ namespace BlueRadar.API
             if (br == null) return;
             if (br.Mode != RadioMode.Discoverable)
             {
-                br.Mode = InTheHand.Net.Bluetooth.RadioMode.Discoverable;
+                br.Mode = RadioMode.Discoverable;
             }
         }
 

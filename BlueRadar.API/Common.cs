@@ -8,7 +8,7 @@ namespace BlueRadar.API
 {
     public static class Common
     {
-        // This method will serch for Bluetooth Devices in Range
+        // This method will search for Bluetooth Devices in Range
         public static ObservableCollection<Device> SearchDevices(int maxdevices, bool auth, bool remembered, bool unknown, bool discover)
         {
             ObservableCollection<Device> Result = new ObservableCollection<Device>();
@@ -20,11 +20,10 @@ namespace BlueRadar.API
             // Blocks until the inquiry completes; maxdevices caps the number of results returned.
             discoveredDevices = client.DiscoverDevices(maxdevices, auth, remembered, unknown, discover);
 
-            List<String> services = new List<string>();
             foreach (BluetoothDeviceInfo btdevice in discoveredDevices)
             {
                 // A new list is built per device, so devices never share one services list.
-                services = GetServiceName(btdevice.InstalledServices);
+                List<String> services = GetServiceNames(btdevice.InstalledServices);
                 Result.Add(new Device(btdevice, services));
             }
 
@@ -32,14 +31,14 @@ namespace BlueRadar.API
             return Result;
         }
 
-        private static List<String> GetServiceName(Guid[] guid)
+        private static List<String> GetServiceNames(Guid[] serviceClassIds)
         {
             List<String> Services = new List<string>();
-            foreach (Guid gui in guid)
+            foreach (Guid serviceClassId in serviceClassIds)
             {
                 // Each service Guid becomes one name entry, so duplicate Guids give duplicate
                 // names.
-                Services.Add(BluetoothService.GetName(gui));
+                Services.Add(BluetoothService.GetName(serviceClassId));
             }
             return Services;
         }

@@ -40,7 +40,7 @@ namespace BlueRadar.API
             this.LastUsed = info.LastUsed;
             // Stays "N/A" until a BlueSender sends to this device.
             this.LastSendStatus = "N/A";
-            this.MajorDevice = (info.ClassOfDevice.MajorDevice).ToString();
+            this.MajorDevice = info.ClassOfDevice.MajorDevice.ToString();
             this.Services = services;
            // check if Obex Enabled
             if (services.Find(x => x != null && x.Contains("Obex")) != null)
