@@ -29,7 +29,7 @@ namespace BlueRadar.UI
             Close();
         }
 
-        private void btn_save_MouseDown_1(object sender, MouseButtonEventArgs e)
+        private void btn_save_MouseDown(object sender, MouseButtonEventArgs e)
         {
             // save settings
             BlueRadar.UI.Properties.Settings.Default.Save();
@@ -38,7 +38,7 @@ namespace BlueRadar.UI
 
         }
 
-        private void button1_Click(object sender, RoutedEventArgs e)
+        private void btn_devices_Click(object sender, RoutedEventArgs e)
         {
             BluetoothDeviceDialog bdd = new BluetoothDeviceDialog();
             // Show is modeless, so this window stays usable while the device picker is open.
