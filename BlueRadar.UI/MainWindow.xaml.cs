@@ -216,7 +216,7 @@ namespace BlueRadar.UI
         {
             // A click during a running scan skips this block; RunWorkerAsync would throw on a busy
             // worker.
-            if (bg_search.IsBusy != true)
+            if (!bg_search.IsBusy)
             {
                 StartScanning();
 

@@ -48,10 +48,10 @@ namespace BlueRadar.UI
             // lands exactly radius (0 to 224) from the centre, inside the circle.
             while (Math.Pow(x - delta, 2) + Math.Pow(y - delta, 2) > Math.Pow(r, 2))
             {
-                var rang = rnd.Next(0, 360);
+                var angle = rnd.Next(0, 360);
                 var radius = rnd.Next(0, r);
-                x = Math.Sin(rang)*radius + delta;
-                y = Math.Cos(rang)*radius + delta;
+                x = Math.Sin(angle)*radius + delta;
+                y = Math.Cos(angle)*radius + delta;
             }
 
             Y = x;

@@ -52,15 +52,14 @@ namespace BlueRadar.UI
         {
 
             double radiusMax = 0;
-            // This local ellipse hides the rectangle field of the same name inside this method.
-            var rect = new EllipseGeometry();
-            rect.RadiusX = 0;
-            rect.RadiusY = 0;
+            var clip = new EllipseGeometry();
+            clip.RadiusX = 0;
+            clip.RadiusY = 0;
             double x = image.Source.Width / 2;
             double y = image.Source.Height / 2;
-            rect.Center = new Point(x, y);
+            clip.Center = new Point(x, y);
 
-            image.Clip = rect;
+            image.Clip = clip;
 
             // Half the longer side, plus 50 below. For example, a 200 by 100 source gives 100, so
             // the clip grows to 150, past the corner distance of about 112.
@@ -74,8 +73,8 @@ namespace BlueRadar.UI
             animationX.To = radiusMax + 50;
             animationX.Duration = new Duration(TimeSpan.Parse("0:0:10"));
             // Using the same animation for both radii keeps the clip a circle.
-            rect.BeginAnimation(EllipseGeometry.RadiusXProperty, animationX);
-            rect.BeginAnimation(EllipseGeometry.RadiusYProperty, animationX);
+            clip.BeginAnimation(EllipseGeometry.RadiusXProperty, animationX);
+            clip.BeginAnimation(EllipseGeometry.RadiusYProperty, animationX);
         }
 
         public void Start()
